@@ -27,7 +27,7 @@ public class Tests
     {
         Player player = new Player();
         string first = player.Game.Hex.text;
-        player.Type("");
+        player.Frame(true);
         Assert.NotEqual(first, player.Game.Hex.text);
         AssertHexMatchesLabels(player.Game);
         int target = int.Parse(player.Game.R.text), before = player.Game.cam.backgroundColor.r;
