@@ -32,6 +32,7 @@ public class InterstitialAdScript : MonoBehaviour
         {
             interstitial.Show();
         }
+        interstitial.Destroy();
         // Load another interstitial by hand
         RequestInterstitial();
     }

@@ -39,7 +39,6 @@ namespace UnityEngine
     {
         public byte r, g, b, a;
 
-        // Moves each channel the fraction t of the way from a to b.
         public static Color32 Lerp(Color32 a, Color32 b, float t) => new Color32
         {
             r = (byte)(a.r + (b.r - a.r) * t),
